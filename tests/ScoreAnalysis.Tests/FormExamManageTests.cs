@@ -90,6 +90,14 @@ namespace ScoreAnalysis.Tests
             click("btnAdd");
         }
 
+        // Two exams of 二班 and 数学.
+        private void addMidtermAndFinal()
+        {
+            choose(1, 1);
+            add("Midterm", "100", "60", "85");
+            add("Final", "150", "90", "120");
+        }
+
         private void chooseRow(int row)
         {
             DataGridView grid = find<DataGridView>("dgvExamInfo");
@@ -156,9 +164,7 @@ namespace ScoreAnalysis.Tests
         [Fact]
         public void Add_StoresTheExamUnderThePairAndNumbersThePairsExams()
         {
-            choose(1, 1);
-            add("Midterm", "100", "60", "85");
-            add("Final", "150", "90", "120");
+            addMidtermAndFinal();
 
             Assert.Empty(captions);
             Assert.Equal(new[] { "Midterm|2|2|100|60|85|1", "Final|2|2|150|90|120|2" }, exams());
@@ -168,9 +174,7 @@ namespace ScoreAnalysis.Tests
         [Fact]
         public void ChoosingAGridRow_FillsTheBoxesFromThatRow()
         {
-            choose(1, 1);
-            add("Midterm", "100", "60", "85");
-            add("Final", "150", "90", "120");
+            addMidtermAndFinal();
 
             chooseRow(0);
 
@@ -180,9 +184,7 @@ namespace ScoreAnalysis.Tests
         [Fact]
         public void Update_ChangesTheChosenExam()
         {
-            choose(1, 1);
-            add("Midterm", "100", "60", "85");
-            add("Final", "150", "90", "120");
+            addMidtermAndFinal();
             chooseRow(0);
             fill("Midterm 2", "120", "72", "100");
 
@@ -196,9 +198,7 @@ namespace ScoreAnalysis.Tests
         [Fact]
         public void Delete_RemovesTheChosenExamAndItsScores()
         {
-            choose(1, 1);
-            add("Midterm", "100", "60", "85");
-            add("Final", "150", "90", "120");
+            addMidtermAndFinal();
             long[] examids = query("select examid from tb_ExamInfo order by examid asc").Select(row => (long)row[0]).ToArray();
             foreach (long examid in new[] { examids[0], examids[0], examids[1] })
             {
