@@ -43,7 +43,7 @@ namespace ScoreAnalysis.UI.Basic
         private double exampassscore = 0;
         private double examoutstandingscore = 0;
         /// <summary>
-        /// Grid row index of the chosen exam, or -1 when no row is chosen.
+        /// Index in myds.Tables[0] of the chosen exam's row, or -1 when no row is chosen.
         /// </summary>
         private int selectedID = -1;
 
@@ -75,15 +75,18 @@ namespace ScoreAnalysis.UI.Basic
             // RowIndex is -1 for the column header row.
             if (e.RowIndex >= 0)
             {
-                selectedID = e.RowIndex;
+                // A sorted grid shows its rows in another order than myds.Tables[0], so the
+                // clicked row is looked up in the table.
+                selectedID = myds.Tables[0].Rows.IndexOf(((DataRowView)dgvExamInfo.Rows[e.RowIndex].DataBoundItem).Row);
                 Console.WriteLine("selectedID:" + selectedID);
                 Console.WriteLine("myexamname:" + myds.Tables[0].Rows[selectedID][0].ToString());
-                // Columns 0 to 3 are name, full, pass and outstanding score, in the order of
-                // sqlqueryexaminfo's select list. The date picker is not set from the row.
+                // Columns 0 to 4 are name, full, pass and outstanding score and date, in the
+                // order of sqlqueryexaminfo's select list.
                 textBoxExamName.Text = myds.Tables[0].Rows[selectedID][0].ToString();
                 textBoxFullScore.Text= myds.Tables[0].Rows[selectedID][1].ToString();
                 textBoxPassScore.Text = myds.Tables[0].Rows[selectedID][2].ToString();
                 textBoxOutstandingScore.Text = myds.Tables[0].Rows[selectedID][3].ToString();
+                dateTimePickerExamDate.Value = Convert.ToDateTime(myds.Tables[0].Rows[selectedID][4].ToString());
             }
         }
 
@@ -106,9 +109,9 @@ namespace ScoreAnalysis.UI.Basic
                     // The date is stored as DateTime.ToString() text, so its format follows the
                     // current culture.
                     examdate = dateTimePickerExamDate.Value.ToString();
-                    // The grid rows and myexamidds rows come from queries with the same filter and
-                    // the same examid order, so a grid row index is also the index of that exam's
-                    // examid here.
+                    // The myds.Tables[0] rows and myexamidds rows come from queries with the same
+                    // filter and the same examid order, so a row index of that table is also the
+                    // index of that exam's examid here.
                     currentexamid = Convert.ToInt32(myexamidds.Tables[0].Rows[selectedID][0].ToString());
                     Console.WriteLine("currentexamid:" + currentexamid);
 
@@ -509,7 +512,7 @@ namespace ScoreAnalysis.UI.Basic
             sqlda.Fill(myds);
 
             // This query must keep the same where clause and order as sqlqueryexaminfo, or the
-            // row-index link between the grid and myexamidds no longer holds.
+            // row-index link between myds.Tables[0] and myexamidds no longer holds.
             sqlexamidda = new SQLiteDataAdapter(sqlqueryexamid, sqlcon);
             myexamidds.Clear();
             sqlexamidda.Fill(myexamidds);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -179,12 +180,20 @@ namespace ScoreAnalysis.Tests
             chooseRow(0);
 
             Assert.Equal(new[] { "Midterm", "100", "60", "85" }, boxes());
+
+            DataGridView grid = find<DataGridView>("dgvExamInfo");
+            grid.Sort(grid.Columns[0], ListSortDirection.Ascending);
+            chooseRow(0);
+
+            Assert.Equal(new[] { "Final", "150", "90", "120" }, boxes());
         }
 
         [Fact]
         public void Update_ChangesTheChosenExam()
         {
             addMidtermAndFinal();
+            object[] dates = query("select examdate from tb_ExamInfo order by examid asc").Select(row => row[0]).ToArray();
+            find<DateTimePicker>("dateTimePickerExamDate").Value = new DateTime(2020, 1, 1);
             chooseRow(0);
             fill("Midterm 2", "120", "72", "100");
 
@@ -192,6 +201,7 @@ namespace ScoreAnalysis.Tests
 
             Assert.Empty(captions);
             Assert.Equal(new[] { "Midterm 2|2|2|120|72|100|1", "Final|2|2|150|90|120|2" }, exams());
+            Assert.Equal(dates, query("select examdate from tb_ExamInfo order by examid asc").Select(row => row[0]));
             Assert.Equal(new[] { "Midterm 2", "Final" }, gridNames());
         }
 
