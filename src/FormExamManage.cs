@@ -160,13 +160,15 @@ namespace ScoreAnalysis.UI.Basic
                 {
                     sqlcon.Open();
                 }
-                // The exam count is read before the score delete. The grid refreshes only when an
-                // exam row was removed, but matching score rows are deleted either way.
+                // The exam count is read before the score delete. The grid refreshes and the
+                // serial numbers are renumbered only when an exam row was removed, but matching
+                // score rows are deleted either way.
                 int deletedexamcount = Convert.ToInt32(deleteexamcmd.ExecuteNonQuery());
                 deletescorecmd.ExecuteNonQuery();
                 if (deletedexamcount > 0)
                 {
                     refreshDgv();
+                    updateexamserialnumber();
                     // Reset after the refresh so the old index cannot address a different exam
                     // that moved into its place.
                     selectedID = -1;

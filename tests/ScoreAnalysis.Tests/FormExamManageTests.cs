@@ -219,7 +219,7 @@ namespace ScoreAnalysis.Tests
             click("btnDelete");
 
             Assert.Empty(captions);
-            Assert.Equal(new[] { "Final|2|2|150|90|120|2" }, exams());
+            Assert.Equal(new[] { "Final|2|2|150|90|120|1" }, exams());
             Assert.Equal(new object[] { examids[1] }, query("select scorestudentexamid from tb_ScoreInfo").Select(row => row[0]));
             Assert.Equal(new[] { "Final" }, gridNames());
         }
