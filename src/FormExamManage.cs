@@ -14,8 +14,8 @@ namespace ScoreAnalysis.UI.Basic
         private SQLiteConnection sqlcon = null;
         private SQLiteDataAdapter sqlda = null;
         private SQLiteDataAdapter sqlexamidda = null;
-        private SQLiteDataAdapter subjectdataadapper = null;
-        private SQLiteDataAdapter classdataadapper = null;
+        private SQLiteDataAdapter subjectdataadapter = null;
+        private SQLiteDataAdapter classdataadapter = null;
         private SQLiteDataAdapter studentdataadapter = null;
         private DataSet subjectds = null;
         private DataSet classds = null;
@@ -45,7 +45,7 @@ namespace ScoreAnalysis.UI.Basic
         /// <summary>
         /// Index in myds.Tables[0] of the chosen exam's row, or -1 when no row is chosen.
         /// </summary>
-        private int selectedID = -1;
+        private int selectedrowindex = -1;
 
         private List<Subject> subjectlist = new List<Subject>();
         private List<ClassInfo> classinfolist = new List<ClassInfo>();
@@ -77,23 +77,23 @@ namespace ScoreAnalysis.UI.Basic
             {
                 // A sorted grid shows its rows in another order than myds.Tables[0], so the
                 // clicked row is looked up in the table.
-                selectedID = myds.Tables[0].Rows.IndexOf(((DataRowView)dgvExamInfo.Rows[e.RowIndex].DataBoundItem).Row);
-                Console.WriteLine("selectedID:" + selectedID);
-                Console.WriteLine("myexamname:" + myds.Tables[0].Rows[selectedID][0].ToString());
+                selectedrowindex = myds.Tables[0].Rows.IndexOf(((DataRowView)dgvExamInfo.Rows[e.RowIndex].DataBoundItem).Row);
+                Console.WriteLine("selectedrowindex:" + selectedrowindex);
+                Console.WriteLine("myexamname:" + myds.Tables[0].Rows[selectedrowindex][0].ToString());
                 // Columns 0 to 4 are name, full, pass and outstanding score and date, in the
                 // order of sqlqueryexaminfo's select list.
-                textBoxExamName.Text = myds.Tables[0].Rows[selectedID][0].ToString();
-                textBoxFullScore.Text= myds.Tables[0].Rows[selectedID][1].ToString();
-                textBoxPassScore.Text = myds.Tables[0].Rows[selectedID][2].ToString();
-                textBoxOutstandingScore.Text = myds.Tables[0].Rows[selectedID][3].ToString();
-                dateTimePickerExamDate.Value = Convert.ToDateTime(myds.Tables[0].Rows[selectedID][4].ToString());
+                textBoxExamName.Text = myds.Tables[0].Rows[selectedrowindex][0].ToString();
+                textBoxFullScore.Text= myds.Tables[0].Rows[selectedrowindex][1].ToString();
+                textBoxPassScore.Text = myds.Tables[0].Rows[selectedrowindex][2].ToString();
+                textBoxOutstandingScore.Text = myds.Tables[0].Rows[selectedrowindex][3].ToString();
+                dateTimePickerExamDate.Value = Convert.ToDateTime(myds.Tables[0].Rows[selectedrowindex][4].ToString());
             }
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
             // -1 means no row is chosen. clearTextBoxText and a successful delete reset it to -1.
-            if (selectedID == -1)
+            if (selectedrowindex == -1)
             {
                 MessageBox.Show("请选中要修改的行", "数据库操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -112,7 +112,7 @@ namespace ScoreAnalysis.UI.Basic
                     // The myds.Tables[0] rows and myexamidds rows come from queries with the same
                     // filter and the same examid order, so a row index of that table is also the
                     // index of that exam's examid here.
-                    currentexamid = Convert.ToInt32(myexamidds.Tables[0].Rows[selectedID][0].ToString());
+                    currentexamid = Convert.ToInt32(myexamidds.Tables[0].Rows[selectedrowindex][0].ToString());
                     Console.WriteLine("currentexamid:" + currentexamid);
 
                     sqlupdateexaminfo = "update tb_ExamInfo set examname=$examname,examfullscore=$examfullscore,exampassscore=$exampassscore,examoutstandingscore=$examoutstandingscore,examdate=$examdate where examid=$examid";
@@ -142,14 +142,14 @@ namespace ScoreAnalysis.UI.Basic
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (selectedID == -1)
+            if (selectedrowindex == -1)
             {
                 MessageBox.Show("请选中要删除的行", "数据库操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             else
             {
-                currentexamid = Convert.ToInt32(myexamidds.Tables[0].Rows[selectedID][0].ToString());
+                currentexamid = Convert.ToInt32(myexamidds.Tables[0].Rows[selectedrowindex][0].ToString());
                 Console.WriteLine("currentexamid:" + currentexamid);
                 sqldeleteexaminfo = "delete from tb_ExamInfo where examid=" + currentexamid + "";
                 sqldeletescoreinfo = "delete from tb_ScoreInfo where scorestudentexamid=" + currentexamid + "";
@@ -171,7 +171,7 @@ namespace ScoreAnalysis.UI.Basic
                     updateexamserialnumber();
                     // Reset after the refresh so the old index cannot address a different exam
                     // that moved into its place.
-                    selectedID = -1;
+                    selectedrowindex = -1;
                 }
             }
         }
@@ -183,9 +183,9 @@ namespace ScoreAnalysis.UI.Basic
                 sqlcon.Open();
             }
 
-            classdataadapper = new SQLiteDataAdapter(sqlqueryclassname, sqlcon);
+            classdataadapter = new SQLiteDataAdapter(sqlqueryclassname, sqlcon);
             classds = new DataSet();
-            classdataadapper.Fill(classds);
+            classdataadapter.Fill(classds);
             if (classds.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < classds.Tables[0].Rows.Count; i++)
@@ -206,9 +206,9 @@ namespace ScoreAnalysis.UI.Basic
                 }
             }
 
-            subjectdataadapper = new SQLiteDataAdapter(sqlquerysubjectname, sqlcon);
+            subjectdataadapter = new SQLiteDataAdapter(sqlquerysubjectname, sqlcon);
             subjectds = new DataSet();
-            subjectdataadapper.Fill(subjectds);
+            subjectdataadapter.Fill(subjectds);
             if (subjectds.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < subjectds.Tables[0].Rows.Count; i++)
@@ -473,7 +473,7 @@ namespace ScoreAnalysis.UI.Basic
         }
 
         /// <summary>
-        /// This also resets selectedID, so Update and Delete ask for a new row choice.
+        /// This also resets selectedrowindex, so Update and Delete ask for a new row choice.
         /// </summary>
         private void clearTextBoxText()
         {
@@ -481,7 +481,7 @@ namespace ScoreAnalysis.UI.Basic
             textBoxFullScore.Text = "";
             textBoxPassScore.Text = "";
             textBoxOutstandingScore.Text = "";
-            selectedID = -1;
+            selectedrowindex = -1;
         }
 
         /// <summary>
@@ -550,18 +550,18 @@ namespace ScoreAnalysis.UI.Basic
                     // their values change per row.
                     SQLiteCommand cmd = sqlcon.CreateCommand();
                     cmd.CommandText = "update tb_ExamInfo set examserialnumber=$examserialnumber where examid=$examid";//命令要使用的参数  做防SQL注入
-                    var pID = cmd.CreateParameter();//参数-1
-                    pID.ParameterName = "$examserialnumber";
-                    cmd.Parameters.Add(pID);
+                    var pSerialNumber = cmd.CreateParameter();//参数-1
+                    pSerialNumber.ParameterName = "$examserialnumber";
+                    cmd.Parameters.Add(pSerialNumber);
 
-                    var pName = cmd.CreateParameter();//参数-2
-                    pName.ParameterName = "$examid";
-                    cmd.Parameters.Add(pName);
+                    var pExamID = cmd.CreateParameter();//参数-2
+                    pExamID.ParameterName = "$examid";
+                    cmd.Parameters.Add(pExamID);
 
                     for (int i = 0; i < queryexamidforserialds.Tables[0].Rows.Count; i++)
                     {
-                        pID.Value = (i + 1);
-                        pName.Value = Convert.ToInt32(queryexamidforserialds.Tables[0].Rows[i][0].ToString());
+                        pSerialNumber.Value = (i + 1);
+                        pExamID.Value = Convert.ToInt32(queryexamidforserialds.Tables[0].Rows[i][0].ToString());
                         cmd.ExecuteNonQuery();
                     }
                     tran.Commit();
