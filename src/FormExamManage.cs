@@ -102,10 +102,10 @@ namespace ScoreAnalysis.UI.Basic
             {
                 if (checkTextBox())
                 {
-                    examname = textBoxExamName.Text.ToString();
-                    examfullscore = Convert.ToDouble(textBoxFullScore.Text.ToString());
-                    exampassscore = Convert.ToDouble(textBoxPassScore.Text.ToString());
-                    examoutstandingscore = Convert.ToDouble(textBoxOutstandingScore.Text.ToString());
+                    examname = textBoxExamName.Text;
+                    examfullscore = Convert.ToDouble(textBoxFullScore.Text);
+                    exampassscore = Convert.ToDouble(textBoxPassScore.Text);
+                    examoutstandingscore = Convert.ToDouble(textBoxOutstandingScore.Text);
                     // The date is stored as DateTime.ToString() text, so its format follows the
                     // current culture.
                     examdate = dateTimePickerExamDate.Value.ToString();
@@ -132,7 +132,7 @@ namespace ScoreAnalysis.UI.Basic
                     }
                     // ExecuteNonQuery returns the affected row count, and the grid reloads only
                     // when a row changed.
-                    if (Convert.ToInt32(myCmd.ExecuteNonQuery()) > 0)
+                    if (myCmd.ExecuteNonQuery() > 0)
                     {
                         refreshDgv();
                     }
@@ -163,7 +163,7 @@ namespace ScoreAnalysis.UI.Basic
                 // The exam count is read before the score delete. The grid refreshes and the
                 // serial numbers are renumbered only when an exam row was removed, but matching
                 // score rows are deleted either way.
-                int deletedexamcount = Convert.ToInt32(deleteexamcmd.ExecuteNonQuery());
+                int deletedexamcount = deleteexamcmd.ExecuteNonQuery();
                 deletescorecmd.ExecuteNonQuery();
                 if (deletedexamcount > 0)
                 {
@@ -277,10 +277,10 @@ namespace ScoreAnalysis.UI.Basic
             {
                 return;
             }
-            examname = textBoxExamName.Text.ToString();
-            examfullscore = Convert.ToDouble(textBoxFullScore.Text.ToString());
-            exampassscore = Convert.ToDouble(textBoxPassScore.Text.ToString());
-            examoutstandingscore = Convert.ToDouble(textBoxOutstandingScore.Text.ToString());
+            examname = textBoxExamName.Text;
+            examfullscore = Convert.ToDouble(textBoxFullScore.Text);
+            exampassscore = Convert.ToDouble(textBoxPassScore.Text);
+            examoutstandingscore = Convert.ToDouble(textBoxOutstandingScore.Text);
             examdate = dateTimePickerExamDate.Value.ToString();
             Console.WriteLine("examdate:" + examdate);
             sqlinsertexaminfo = "insert into tb_ExamInfo(examname,examclassid,examsubjectid,examfullscore,exampassscore,examoutstandingscore,examdate) values($examname,$examclassid,$examsubjectid,$examfullscore,$exampassscore,$examoutstandingscore,$examdate)";
@@ -298,7 +298,7 @@ namespace ScoreAnalysis.UI.Basic
             {
                 sqlcon.Open();
             }
-            if (Convert.ToInt32(myCmd.ExecuteNonQuery()) > 0)
+            if (myCmd.ExecuteNonQuery() > 0)
             {
                 refreshDgv();
             }
