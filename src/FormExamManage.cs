@@ -310,7 +310,7 @@ namespace ScoreAnalysis.UI.Basic
         private void textBoxFullScore_KeyPress(object sender, KeyPressEventArgs e)
         {
             //设置只能输入数字和小数点    48-57是数字0-9，46是小数点，8是退格键
-            if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != 8) && (e.KeyChar != '.'))
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != (char)Keys.Back) && (e.KeyChar != '.'))
             {
                 //如果不是数字也不是小数点，则不执行    
                 MessageBox.Show("请输入正确的数字");
@@ -365,7 +365,7 @@ namespace ScoreAnalysis.UI.Basic
         private void textBoxPassScore_KeyPress(object sender, KeyPressEventArgs e)
         {
             //设置只能输入数字和小数点    48-57是数字0-9，46是小数点，8是退格键
-            if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != 8) && (e.KeyChar != '.'))
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != (char)Keys.Back) && (e.KeyChar != '.'))
             {
                 //如果不是数字也不是小数点，则不执行    
                 MessageBox.Show("请输入正确的数字");
@@ -420,7 +420,7 @@ namespace ScoreAnalysis.UI.Basic
         private void textBoxOutstandingScore_KeyPress(object sender, KeyPressEventArgs e)
         {
             //设置只能输入数字和小数点    48-57是数字0-9，46是小数点，8是退格键
-            if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != 8) && (e.KeyChar != '.'))
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != (char)Keys.Back) && (e.KeyChar != '.'))
             {
                 //如果不是数字也不是小数点，则不执行    
                 MessageBox.Show("请输入正确的数字");
